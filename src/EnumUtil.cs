@@ -15,10 +15,10 @@ namespace ObreVik
 
             var type = aEnumValue.GetType();
             // The field is looked up by the value's name, so a combined flags value or an
-            // undefined number has no matching field.
+            // undefined number has no matching field and gets null.
             FieldInfo field = type.GetField(aEnumValue.ToString());
-            TypeAttribute[] cas = field.GetCustomAttributes(typeof(TypeAttribute), false) as TypeAttribute[];
-            if (cas.Length > 0)
+            TypeAttribute[] cas = field?.GetCustomAttributes(typeof(TypeAttribute), false) as TypeAttribute[];
+            if (cas != null && cas.Length > 0)
             {
                 lTypeAttribute = cas[0];
             }

@@ -37,6 +37,7 @@ namespace ObreVik.Tests
         public void GetAttribute_IsNullForAMemberWithout()
         {
             Assert.Null(Sample.Second.GetAttribute<DescriptionAttribute>());
+            Assert.Null(((Sample)5).GetAttribute<DescriptionAttribute>());
         }
     }
 }
