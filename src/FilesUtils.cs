@@ -12,7 +12,7 @@ namespace ObreVik
         public static string GetFileMD5(byte[] buffer)
         {
             string s = string.Empty;
-            using (MD5 md5 = System.Security.Cryptography.MD5.Create())
+            using (MD5 md5 = MD5.Create())
             {
                 // Hex digest is lowercase with no separators, e.g. 32 characters for MD5, so
                 // callers must compare against lowercase strings.
